@@ -41,7 +41,7 @@ namespace NSpring.BLL
         /// </summary>
         public string Singleton()
         {
-            return userService.Equals(userService) ? "Singleton模式对象只被创建一次" : "非SIngleton每次请求对象都创建新实例";
+            return userService.Equals(ctx.GetObject("exampleService")) ? "Singleton模式对象只被创建一次" : "非SIngleton每次请求对象都创建新实例";
         }
     }
 }

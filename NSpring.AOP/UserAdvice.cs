@@ -10,8 +10,7 @@ namespace NSpring.AOP
         {
             // 可以得到目标类、目标方法及参数信息
             string method = invocation.Method.Name;
-            object ret= invocation.Proceed();
-            return ret;
+            return invocation.Proceed();
         }
 
         #endregion
